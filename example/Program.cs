@@ -4,7 +4,10 @@ using UnityEngine;
 using UnityEngine.UI;
 
 foreach (string argument in args)
-    PlayerPrefs.SetInt(argument.Split('=')[0], int.Parse(argument.Split('=')[1]));
+{
+    string[] pair = argument.Split('=');
+    PlayerPrefs.SetInt(pair[0], int.Parse(pair[1]));
+}
 
 GameObject menu = new();
 Text label = menu.AddComponent<Text>();
