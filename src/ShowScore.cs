@@ -12,9 +12,7 @@ public class ShowScore : MonoBehaviour {
 		   text+= "Level-" + (i).ToString()+":   ";
 		   if(PlayerPrefs.GetInt("BS"+ (i).ToString())>0)
 			{
-			int sss= PlayerPrefs.GetInt("BS"+ (i).ToString());
-			 string s1=(sss).ToString();
-				text+= s1+"\n";
+			text+= PlayerPrefs.GetInt("BS"+ (i).ToString()).ToString()+"\n";
 			}
 			else 
 				text+="--\n";
